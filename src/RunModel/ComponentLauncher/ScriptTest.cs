@@ -18,8 +18,8 @@ namespace ComponentLauncher
     {
         protected IRunnableComponentFactory factory;
         protected JsonSerializer jsonSerializer;
-        protected string relativePathToComponents = @"..\script";
-        protected string relativePathToData = @"..\data";
+        protected string relativePathToComponents = Path.Combine("..", "script");
+        protected string relativePathToData = Path.Combine("..", "data");
 
         public ScriptTest()
         {

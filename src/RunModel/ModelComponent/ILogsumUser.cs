@@ -1,0 +1,7 @@
+namespace ModelComponent
+{
+    public interface ILogsumUser
+    {
+        TourModeChoiceLogit TourModeChoiceLogsum { set; }
+    }
+}

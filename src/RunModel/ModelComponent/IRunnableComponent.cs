@@ -1,0 +1,7 @@
+namespace ModelComponent
+{
+    public interface IRunnableComponent
+    {
+        void Run();
+    }
+}

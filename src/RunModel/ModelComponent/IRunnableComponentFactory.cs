@@ -1,0 +1,7 @@
+namespace ModelComponent
+{
+    public interface IRunnableComponentFactory
+    {
+        IRunnableComponent CreateRunnableComponent(string jsonFile, string scriptDirectory);
+    }
+}
