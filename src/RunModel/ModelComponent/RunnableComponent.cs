@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -61,7 +60,7 @@ namespace ModelComponent
             foreach (var alternative in Alternatives)
             {
                 row[Output] = DBMapper.ToValue(alternative.Key);
-                double utility = Convert.ToDouble(pythonManager.Evaluate(alternative.Value, row));
+                double utility = (double)pythonManager.Evaluate("float(" + alternative.Value + ")", row);
                 if (TourModeChoiceLogsum != null)
                 {
                     utility += LogsumCoefficient * TourModeChoiceLogsum.Logsum(row);
