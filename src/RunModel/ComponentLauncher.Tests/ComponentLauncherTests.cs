@@ -75,5 +75,19 @@ namespace ComponentLauncher.Tests
             Exception error = Assert.Throws<Exception>(() => GenerateFromScript("Broken.py"));
             Assert.Equal("Error parsing scriptFile Broken.py", error.Message);
         }
+
+        [Fact]
+        public void OrdinalsRunExactlyThoseComponents()
+        {
+            Launch("0", "1");
+            Assert.Equal("Id,Age,Income,Workers,Zone,Vehicles,CarSufficiency", string.Join(",", Persons()[0].Keys));
+        }
+
+        [Fact]
+        public void NoArgumentsRunsEveryListedComponent()
+        {
+            Launch();
+            Assert.Equal("Id,Age,Income,Workers,Zone,Vehicles,CarSufficiency,SchoolZone,IsWorker,UsualWorkZone,TransitPass,IsStudent,Pattern,UniversityZone,WorkZone,MandatoryTours,FirstTourPeriod,SecondTourPeriod,Escort,JointEligible,JointTours,JointZone,JointTourPeriod,NonMandatoryEligible,NonMandatoryTours,NonMandatoryZone,EscortZone,NonMandatoryPeriod,EscortPeriod,Stops,TourMode,SubTourEligible,SubTours,SubTourZone,SubTourPeriod,SubTourStops,SubTourMode,StopZone,StopPeriod,TripMode", string.Join(",", Persons()[0].Keys));
+        }
     }
 }

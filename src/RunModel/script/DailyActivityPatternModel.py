@@ -1,0 +1,3 @@
+Table = "../data/persons.csv"
+Output = "Pattern"
+Alternatives = {"M": "IsWorker + IsStudent", "N": "0.5", "H": "Age / 80"}

@@ -1,0 +1,2 @@
+Table = "../data/persons.csv"
+Columns = {"IsStudent": "int(SchoolZone > 0)"}

@@ -1,0 +1,3 @@
+Table = "../data/persons.csv"
+Output = "JointTourPeriod"
+Alternatives = {"MD": "0", "PM": "Workers > 0", "EV": "0.5"}

@@ -1,0 +1,2 @@
+Table = "../data/persons.csv"
+Columns = {"NonMandatoryEligible": "int(Pattern != 'H')"}

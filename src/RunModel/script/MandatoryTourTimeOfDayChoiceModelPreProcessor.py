@@ -1,0 +1,2 @@
+Table = "../data/persons.csv"
+Columns = {"MandatoryTours": "(Pattern == 'M') * (1 + (Income > 60000))"}

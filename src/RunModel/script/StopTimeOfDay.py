@@ -1,0 +1,3 @@
+Table = "../data/persons.csv"
+Output = "StopPeriod"
+Alternatives = {"AM": "FirstTourPeriod == 'AM'", "MD": "0", "PM": "0.5"}

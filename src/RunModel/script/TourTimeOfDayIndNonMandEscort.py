@@ -1,0 +1,3 @@
+Table = "../data/persons.csv"
+Output = "EscortPeriod"
+Alternatives = {"AM": "Escort", "PM": "0"}

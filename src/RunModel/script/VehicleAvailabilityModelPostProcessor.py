@@ -1,0 +1,2 @@
+Table = "../data/persons.csv"
+Columns = {"CarSufficiency": "int(Vehicles >= Workers)"}

@@ -1,0 +1,3 @@
+Table = "../data/persons.csv"
+Output = "SubTourStops"
+Alternatives = {0: "1", 1: "SubTours - 1"}

@@ -1,0 +1,3 @@
+Table = "../data/persons.csv"
+Output = "SubTours"
+Alternatives = {0: "0", 1: "SubTourEligible - 1"}

@@ -1,0 +1,2 @@
+Table = "../data/persons.csv"
+Columns = {"SubTourEligible": "int(Pattern == 'M' and IsWorker == 1)"}

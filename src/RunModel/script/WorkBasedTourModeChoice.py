@@ -1,0 +1,3 @@
+Table = "../data/persons.csv"
+Output = "SubTourMode"
+Alternatives = {"Car": "TourMode == 'Car'", "Walk": "0.5"}

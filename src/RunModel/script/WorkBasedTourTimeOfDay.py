@@ -1,0 +1,3 @@
+Table = "../data/persons.csv"
+Output = "SubTourPeriod"
+Alternatives = {"MD": "1", "PM": "0"}
