@@ -38,8 +38,8 @@ namespace ComponentLauncher
             DateTime now = DateTime.Now;
             Console.WriteLine("Running model component {0} @ {1}", component.GetType(), now);
             component.Run();
-            DateTime fine = DateTime.Now;
-            Console.WriteLine("After Running model component {0} @ {1} = {2} elapsed time.", component.GetType(), fine, fine - now);
+            DateTime end = DateTime.Now;
+            Console.WriteLine("After Running model component {0} @ {1} = {2} elapsed time.", component.GetType(), end, end - now);
             return component;
         }
         protected IRunnableComponent GenerateFromScript(string scriptFile)
