@@ -49,11 +49,10 @@ namespace ComponentLauncher
             }
             string script = args[0] + ".py";
             scriptTest.GenerateComponentFromScript(script);
-            string script2;
             if (args.Length > 1)
             {
-                script2 = args[1] + ".py";
-                RunComponentWithLogsums(scriptTest, script, script2);
+                string logsumScript = args[1] + ".py";
+                RunComponentWithLogsums(scriptTest, script, logsumScript);
             }
             else
             {
